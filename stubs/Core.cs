@@ -19,9 +19,6 @@ namespace ArtOfTest.WebAii.Core
             Current = this;
         }
 
-        /// <summary>
-        /// The manager made last.
-        /// </summary>
         public static Manager Current { get; private set; }
 
         public IList<Browser> Browsers
@@ -29,9 +26,6 @@ namespace ArtOfTest.WebAii.Core
             get { return _browsers.AsReadOnly(); }
         }
 
-        /// <summary>
-        /// The most recently opened browser window that is still open.
-        /// </summary>
         public Browser ActiveBrowser
         {
             get { return _browsers.Count == 0 ? null : _browsers[_browsers.Count - 1]; }
@@ -52,11 +46,9 @@ namespace ArtOfTest.WebAii.Core
 
     public class Browser
     {
-        private readonly Manager _manager;
-
         public Browser(Manager manager)
         {
-            _manager = manager;
+            Manager = manager;
             Document = new HtmlDocument();
             Find = new Find(this);
             Window = new Window(this);
@@ -64,10 +56,7 @@ namespace ArtOfTest.WebAii.Core
 
         internal HtmlDocument Document { get; private set; }
 
-        internal Manager Manager
-        {
-            get { return _manager; }
-        }
+        internal Manager Manager { get; private set; }
 
         public Find Find { get; private set; }
 
@@ -82,9 +71,6 @@ namespace ArtOfTest.WebAii.Core
             }
         }
 
-        /// <summary>
-        /// Loads and parses the page at a URL or a local path.
-        /// </summary>
         public void NavigateTo(string url)
         {
             Uri uri;
@@ -147,9 +133,7 @@ namespace ArtOfTest.WebAii.Core
             _held.Remove(key);
         }
 
-        /// <summary>
-        /// A press with the keys held down; Ctrl+W closes the focused browser window, other keys do nothing.
-        /// </summary>
+        // Ctrl+W closes the focused browser window; other keys do nothing.
         public void KeyPress(Keys key)
         {
             Browser focused = _desktop.Focused;

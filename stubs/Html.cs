@@ -16,9 +16,7 @@ namespace ArtOfTest.WebAii.Core
             _browser = browser;
         }
 
-        /// <summary>
-        /// The first element, in document order, that matches every clause of the expression; null where none does.
-        /// </summary>
+        // The first element, in document order, that matches every clause; null where none does.
         public T ByExpression<T>(HtmlFindExpression expression) where T : HtmlControl, new()
         {
             HtmlNode element = _browser.Document.DocumentNode.Descendants()
@@ -103,9 +101,7 @@ namespace ArtOfTest.WebAii.TestTemplates
     using ArtOfTest.WebAii.Core;
     using ArtOfTest.WebAii.Controls.HtmlControls;
 
-    /// <summary>
-    /// A recorded page: the url is where it was recorded, and its elements are looked up through the given Find.
-    /// </summary>
+    // The url is where the page was recorded; its elements are looked up through the given Find.
     public class HtmlPage
     {
         private readonly Find _find;

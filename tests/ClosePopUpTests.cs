@@ -14,20 +14,20 @@ namespace Tests
         private const string NearMisses =
             "<a href=\"https://www.telerik.com/teststudio\">other address</a>" +
             "<link href=\"http://www.telerik.com/teststudio\">" +
-            "<a href=\"#now\">Now Activate Test Studio</a>" +
+            "<a href=\"#now\">Now Activate Test Suite</a>" +
             "<a href=\"/purchase/teststudio/cart\">cart</a>" +
             "<h2 class=\"u-mb0\">one class</h2>";
 
         private const string Targets =
             "<a href=\"http://www.telerik.com/teststudio/welcome\">home</a>" +
-            "<a href=\"#activate\">Activate Test Studio</a>" +
+            "<a href=\"#activate\">Activate Test Suite</a>" +
             "<a href=\"/purchase/teststudio\">pricing</a>" +
             "<H2 class=\"u-mb0 u-m-fs30\">Buy</H2>";
 
         private static void Open(Manager manager, string title, string body)
         {
             string path = Path.GetTempFileName();
-            File.WriteAllText(path, "<html><head><title>" + title + "</title></head><body>" + body + "</body></html>");
+            File.WriteAllText(path, "<title>" + title + "</title>" + body);
             manager.LaunchNewBrowser();
             manager.ActiveBrowser.NavigateTo(path);
         }
@@ -60,7 +60,7 @@ namespace Tests
         {
             Open(new Manager(), "Pages", NearMisses + Targets);
 
-            Assert.Equal(new[] { "home", "home", "Activate Test Studio", "Activate Test Studio", "pricing", "pricing", "Buy", "Buy" },
+            Assert.Equal(new[] { "home", "home", "Activate Test Suite", "Activate Test Suite", "pricing", "pricing", "Buy", "Buy" },
                 FindAll().Select(control => control.TextContent));
         }
 
