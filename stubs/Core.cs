@@ -46,7 +46,7 @@ namespace ArtOfTest.WebAii.Core
 
     public class Browser
     {
-        public Browser(Manager manager)
+        internal Browser(Manager manager)
         {
             Manager = manager;
             Document = new HtmlDocument();
